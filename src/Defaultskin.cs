@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Selects costume 1 and shows the ResetI object.
+/// </summary>
+public class Defaultskin : MonoBehaviour {
+
+    private GameObject resetI;
+	void Start () {
+
+        resetI = GameObject.Find("ResetI");
+    }
+
+    public void defaultB() {
+        SkinPasirinkimas.skin = 1;
+        resetI.SetActive(true);
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs the intro: about 3 s of silence, then the title animation with sound, then play unlocks
+/// after 5 more seconds.
+/// </summary>
+public class Pavadinimas : MonoBehaviour
+{
+    Animator anim;
+    Behaviour move;
+    Behaviour anims;
+
+    GameObject button;
+
+    public float delay = 3f;
+
+    void Start()
+    {
+        anim = GameObject.Find("Pavad").GetComponent<Animator>();
+        anim.enabled = false;
+
+        move = (GameObject.Find("Player")).GetComponent<JudėjimasMobile>();
+        anims = (GameObject.Find("Žaidėjas")).GetComponent<AnimatorControl>();
+        
+
+        button = GameObject.Find("ButtonB");
+
+        move.enabled = false;
+        anims.enabled = false;
+
+        AudioListener.volume = 0f;
+    }
+
+    void Update()
+    {
+        delay -= Time.deltaTime;
+
+        // Each step is checked on every frame once its threshold passes, so later steps fire after
+        // earlier ones.
+        if (delay < 0)
+        {
+            anim.enabled = true;
+            AudioListener.volume = 1f;
+        }
+
+        if (delay < -5)
+        {
+            move.enabled = true;
+            anims.enabled = true;
+
+            button.SetActive(false);
+        }
+
+        // Turns itself off half a second after control unlocks, which ends this Update.
+        if (delay < -5.5)
+        {
+            gameObject.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Selects costume 5 and shows the ResetI object.
+/// </summary>
+public class RockerSkin : MonoBehaviour {
+
+    private GameObject resetI;
+	void Start () {
+        resetI = GameObject.Find("ResetI");
+
+
+	}
+	
+    public void rockerB() {
+        SkinPasirinkimas.skin = 5;
+        resetI.SetActive(true);
+    }
+
+}
