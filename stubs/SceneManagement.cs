@@ -1,0 +1,18 @@
+// Stand-in for Unity's scene loading (namespace UnityEngine.SceneManagement). The host hands in the
+// builder that makes a scene by name, as the engine would load it from its files.
+using System;
+
+namespace UnityEngine.SceneManagement
+{
+    public static class SceneManager
+    {
+        public static Action<string> build;
+
+        /// <summary>Every object of the loaded scene goes, then the named scene is built.</summary>
+        public static void LoadScene(string sceneName)
+        {
+            Engine.Clear();
+            build(sceneName);
+        }
+    }
+}
