@@ -42,7 +42,8 @@ static class Play
 
     public static GameObject Find(string name) => GameObject.Find(name);
     public static bool Shown(string name) => GameObject.Find(name) != null;
-    public static string Text(string name) => Find(name).GetComponent<Text>().text;
+    /// <summary>The text of a label, shown or not.</summary>
+    public static string Text(string name) => Engine.objects.First(o => o.name == name).GetComponent<Text>().text;
     public static bool Moves => Find("Player").GetComponent<JudėjimasMobile>().enabled;
     public static Vector3 Player => Find("Player").transform.position;
 
