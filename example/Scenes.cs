@@ -67,12 +67,9 @@ public static class Scenes
         var camera = At(Obj("Main Camera"), -4, 6.49f, 0);
         Obj("DirectionalLight");
         At(Box(Obj("Floor"), 5, 1, 5), 0, -0.5f, 0).tag = "Grindys";
-        var themes = new GameObject[8];
-        string[] themeNames = { "DefaultM", "DesertM", "SpaceM", "WinterM", "IslandM", "SwampM", "HeavenM", "SpookyM" };
-        for (int i = 0; i < 8; i++)
+        foreach (string theme in new[] { "DefaultM", "DesertM", "SpaceM", "WinterM", "IslandM", "SwampM", "HeavenM", "SpookyM" })
         {
-            themes[i] = Obj(themeNames[i]);
-            themes[i].AddComponent<AudioSource>();
+            Obj(theme).AddComponent<AudioSource>();
         }
 
         var canvas = Obj("Canvas");
@@ -134,7 +131,7 @@ public static class Scenes
         else
         {
             Obj("Pavad").AddComponent<Animator>();
-            Obj("Pavadinimas").AddComponent<Pavadinimas>().delay = 3;
+            Obj("Pavadinimas").AddComponent<Pavadinimas>();
         }
 
         var score = Obj("Score").AddComponent<Score>();
@@ -171,7 +168,9 @@ public static class Scenes
 
         var timer = Obj("Timer");
         timer.AddComponent<AudioSource>();
-        timer.AddComponent<Timer>().laikmatis = laikmatis;
+        var countdown = timer.AddComponent<Timer>();
+        countdown.laikmatis = laikmatis;
+        countdown.ouch = new AudioClip { name = "ouch" };
         Btn<FreeGold>("FreeButton", canvas, s => s.PressedGold).goldText = gold;
 
         Btn<Credit>("CreditsB", canvas, s => s.CredditsButton);

@@ -7,8 +7,6 @@ public class MapTests
 {
     static readonly string[] maps = { "Default", "Desert", "Space", "Winter", "Island", "Swamp", "Heaven", "Spooky" };
 
-    static bool Enabled(string button) => Find(button).GetComponent<Button>().enabled;
-
     [Fact]
     public void MapPanelStepsThroughMapsAndStopsAtTheEnds()
     {

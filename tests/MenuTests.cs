@@ -8,8 +8,6 @@ using static Play;
 
 public class MenuTests
 {
-    static bool Enabled(string button) => Find(button).GetComponent<Button>().enabled;
-
     static string Printed(params string[] commands)
     {
         var old = Console.Out;

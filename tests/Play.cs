@@ -44,6 +44,7 @@ static class Play
     public static bool Shown(string name) => GameObject.Find(name) != null;
     /// <summary>The text of a label, shown or not.</summary>
     public static string Text(string name) => Engine.objects.First(o => o.name == name).GetComponent<Text>().text;
+    public static bool Enabled(string button) => Find(button).GetComponent<Button>().enabled;
     public static bool Moves => Find("Player").GetComponent<JudėjimasMobile>().enabled;
     public static Vector3 Player => Find("Player").transform.position;
 

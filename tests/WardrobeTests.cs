@@ -5,8 +5,6 @@ using static Play;
 
 public class WardrobeTests
 {
-    static bool Enabled(string button) => Find(button).GetComponent<Button>().enabled;
-
     [Fact]
     public void BuyingACostumeTakesFiftyGoldAndUnlocksIt()
     {
