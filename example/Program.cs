@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Text;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -43,8 +44,9 @@ public static class Example
                 Swipe(arg == "left" ? -200 : arg == "right" ? 200 : 0, arg == "down" ? -200 : arg == "up" ? 200 : 0, 0.1f);
                 break;
             case "tap":
+                // A playing ad covers the game.
                 var button = GameObject.Find(arg)?.GetComponent<Button>();
-                if (button == null || !button.Click())
+                if (button == null || Advertisement.isShowing || !button.Click())
                 {
                     Console.WriteLine(arg + " can't be tapped now");
                 }

@@ -23,7 +23,7 @@ namespace UnityEngine.Advertisements
             isInitialized = true;
         }
 
-        public static bool IsReady(string placementId) => isInitialized && !isShowing;
+        public static bool IsReady(string placementId) => isInitialized;
 
         public static void Show(string placementId, ShowOptions options)
         {

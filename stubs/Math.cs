@@ -70,14 +70,13 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        public float r, g, b;
 
         public Color(float r, float g, float b)
         {
             this.r = r;
             this.g = g;
             this.b = b;
-            a = 1f;
         }
 
         /// <summary>t is clamped to 0..1.</summary>

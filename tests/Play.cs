@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.UI;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -19,7 +18,6 @@ static class Play
         Time.timeScale = 1;
         AudioListener.volume = 1;
         Application.quitRequested = false;
-        Advertisement.isShowing = false;
         KrentantysAkmenys.count = 0;
         SwampPirkti.swOff = 0;
         Example.Start(prefs);
