@@ -37,8 +37,8 @@ public static class Example
         string arg = words.Length > 1 ? words[1].Trim() : "";
         switch (words[0])
         {
-            case "wait":
-                Wait(float.Parse(arg, CultureInfo.InvariantCulture));
+            case "wait" when float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
+                Wait(seconds);
                 break;
             case "swipe":
                 Swipe(arg == "left" ? -200 : arg == "right" ? 200 : 0, arg == "down" ? -200 : arg == "up" ? 200 : 0, 0.1f);
@@ -84,13 +84,16 @@ public static class Example
         Engine.Frame();
     }
 
-    /// <summary>Each object active in the hierarchy: its name, its text, "off" for a disabled button, and where Player is.</summary>
+    /// <summary>
+    /// Each object active in the hierarchy whose Image, if it has one, is on: its name, its text,
+    /// "off" for a disabled button, and where Player, the stones and the gold pieces are.
+    /// </summary>
     public static string Show()
     {
         var text = new StringBuilder();
         foreach (GameObject go in Engine.objects)
         {
-            if (!go.activeInHierarchy)
+            if (!go.activeInHierarchy || go.GetComponent<Image>() is Image image && !image.enabled)
             {
                 continue;
             }
@@ -104,7 +107,7 @@ public static class Example
             {
                 text.Append(" off");
             }
-            if (go.name == "Player")
+            if (go.name == "Player" || go.name.EndsWith("(Clone)"))
             {
                 text.Append(" " + go.transform.position);
             }

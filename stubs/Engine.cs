@@ -267,13 +267,9 @@ namespace UnityEngine
             }
         }
 
-        public static void Frame()
+        /// <summary>Awake, then Start, of each script that is due: every frame, and as a scene loads.</summary>
+        internal static void Begin()
         {
-            Time.frameCount++;
-            Time.deltaTime = Time.timeScale / 60f;
-            Time.time += Time.deltaTime;
-            Advertisements.Advertisement.Frame();
-
             foreach (var m in Scripts(m => !m.awoken && m.gameObject.activeInHierarchy))
             {
                 m.awoken = true;
@@ -284,6 +280,16 @@ namespace UnityEngine
                 m.started = true;
                 m.Call("Start");
             }
+        }
+
+        public static void Frame()
+        {
+            Time.frameCount++;
+            Time.deltaTime = Time.timeScale / 60f;
+            Time.time += Time.deltaTime;
+            Advertisements.Advertisement.Frame();
+
+            Begin();
             Physics();
             foreach (var m in Scripts(m => m.started && m.enabled && m.gameObject.activeInHierarchy))
             {

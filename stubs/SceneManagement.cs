@@ -8,11 +8,15 @@ namespace UnityEngine.SceneManagement
     {
         public static Action<string> build;
 
-        /// <summary>Every object of the loaded scene goes, then the named scene is built.</summary>
+        /// <summary>
+        /// Every object of the loaded scene goes, then the named scene is built, and its scripts
+        /// are awake and started before the next frame.
+        /// </summary>
         public static void LoadScene(string sceneName)
         {
             Engine.Clear();
             build(sceneName);
+            Engine.Begin();
         }
     }
 }
