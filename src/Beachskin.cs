@@ -6,7 +6,7 @@ using UnityEngine;
 public class Beachskin : MonoBehaviour {
 
     private GameObject resetI;
-	void Start () {
+	void Awake () {
         resetI = GameObject.Find("ResetI");
 	}
 	

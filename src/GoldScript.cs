@@ -31,9 +31,8 @@ public class GoldScript : MonoBehaviour
         {
             gold++;
             SetGoldText();
-            // Removes the first active gold clone found by name, which is not always the object
-            // that was hit.
-            Destroy(GameObject.Find("Gold(Clone)"));
+            // Removes the gold piece that was hit.
+            Destroy(col.gameObject);
             source.PlayOneShot(ding, 1F);
             vienasT.SetActive(true);
         }

@@ -7,7 +7,7 @@ public class MuteB : MonoBehaviour
 {
     GameObject musicB;
 
-    void Start()
+    void Awake()
     {
         musicB = GameObject.Find("MusicB");
     }

@@ -35,9 +35,9 @@ public class Pavadinimas : MonoBehaviour
     {
         delay -= Time.deltaTime;
 
-        // Each step is checked on every frame once its threshold passes, so later steps fire after
-        // earlier ones.
-        if (delay < 0)
+        // The first step fires once, as its threshold passes, so a later mute holds; the others are
+        // checked on every frame once theirs passes, so later steps fire after earlier ones.
+        if (delay < 0 && !anim.enabled)
         {
             anim.enabled = true;
             AudioListener.volume = 1f;

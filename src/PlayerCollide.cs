@@ -9,9 +9,8 @@ public class PlayerCollide : MonoBehaviour
 
     void Update()
     {
-        // Uses fixedDeltaTime inside Update, so the easing speed is tied to the physics step and
-        // not to the frame rate.
-        transform.localScale = Vector3.Lerp(transform.localScale, new Vector3(transform.localScale.x, 0.1F, transform.localScale.z), speed * Time.fixedDeltaTime);
-        transform.position = Vector3.Lerp(transform.position, new Vector3(transform.position.x, 0.47F, transform.position.z), speed * Time.fixedDeltaTime);
+        // Scales the easing by the frame's time, so its speed does not depend on the frame rate.
+        transform.localScale = Vector3.Lerp(transform.localScale, new Vector3(transform.localScale.x, 0.1F, transform.localScale.z), speed * Time.deltaTime);
+        transform.position = Vector3.Lerp(transform.position, new Vector3(transform.position.x, 0.47F, transform.position.z), speed * Time.deltaTime);
     }
 }

@@ -57,10 +57,9 @@ public class Timer : MonoBehaviour {
             freeB.enabled = true;
         }
 
-		// Each 59-second cycle removes one minute; from 0 minutes the seconds stop, so minutes
-		// never goes below 0 here.
+		// Each 59-second cycle removes one minute, down to 0, where the seconds stop.
 		if (seconds <= 0) {
-			minutes -= 1;
+			minutes = Mathf.Max(minutes - 1, 0);
 			seconds = 59;
 		}
 

@@ -579,5 +579,6 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
         public static float Sign(float f) => f >= 0f ? 1f : -1f;
         public static float Round(float f) => MathF.Round(f);
+        public static float Max(float a, float b) => Math.Max(a, b);
     }
 }

@@ -112,12 +112,14 @@ public class MenuTests
     }
 
     [Fact]
-    public void CountdownWrapsToTwentyBelowZero()
+    public void FirstStartOffersTheFreeGoldUntilTapped()
     {
-        Start("minsPref=0", "secPref=0");
-        Do("wait 0.1");
-        Assert.Equal(20, Timer.minutes);
-        Assert.False(Enabled("FreeButton"));
+        Start();
+        Do("wait 2");
+        Assert.Equal("00", Text("laikmatis"));
+        Do("tap FreeButton", "wait 0.1");
+        Assert.Equal("30", Text("GoldText"));
+        Assert.Equal("20", Text("laikmatis"));
     }
 
     [Fact]
