@@ -4,14 +4,14 @@ using UnityEngine.UI;
 public class FreeGold : MonoBehaviour
 {
     public Text goldText;
-    GameObject dvidesitT;
+    GameObject trisdesimtT;
 
     void Start()
     {
         // GameObject.Find only sees active objects, so the task object must be active at scene
         // load or this returns null.
-        dvidesitT = GameObject.Find("TrisdesimtTask");
-        dvidesitT.SetActive(false);
+        trisdesimtT = GameObject.Find("TrisdesimtTask");
+        trisdesimtT.SetActive(false);
     }
     public void PressedGold()
     {
@@ -19,7 +19,7 @@ public class FreeGold : MonoBehaviour
         SetGoldText();
         Timer.minutes = 20.00f;        
         // The task object stays hidden until the first press; later presses leave it shown.
-        dvidesitT.SetActive(true);        
+        trisdesimtT.SetActive(true);        
     }
     void SetGoldText()
     {
