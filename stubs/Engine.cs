@@ -477,7 +477,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time, deltaTime, timeScale = 1f;
-        public static readonly float fixedDeltaTime = 0.02f;
         public static int frameCount;
     }
 
